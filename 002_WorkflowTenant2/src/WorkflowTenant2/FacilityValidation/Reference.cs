@@ -1,0 +1,44 @@
+namespace WorkflowTenant2.FacilityValidation {
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetFacilityValidationAmountForFaciliytType", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class GetFacilityValidationAmountForFaciliytTypeRequest {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public string value;
+        
+        public GetFacilityValidationAmountForFaciliytTypeRequest() {
+        }
+        
+        public GetFacilityValidationAmountForFaciliytTypeRequest(string value) {
+            this.value = value;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="GetFacilityValidationAmountForFaciliytTypeResponse", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class GetFacilityValidationAmountForFaciliytTypeResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=0)]
+        public decimal GetFacilityValidationAmountForFaciliytTypeResult;
+        
+        public GetFacilityValidationAmountForFaciliytTypeResponse() {
+        }
+        
+        public GetFacilityValidationAmountForFaciliytTypeResponse(decimal GetFacilityValidationAmountForFaciliytTypeResult) {
+            this.GetFacilityValidationAmountForFaciliytTypeResult = GetFacilityValidationAmountForFaciliytTypeResult;
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="FacilityValidation.IFacilityValidation")]
+    public interface IFacilityValidation
+    {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IFacilityValidation/GetFacilityValidationAmountForFaciliytType", ReplyAction="http://tempuri.org/IFacilityValidation/GetFacilityValidationAmountForFaciliytTypeR" +
+            "esponse")]
+        GetFacilityValidationAmountForFaciliytTypeResponse GetFacilityValidationAmountForFaciliytType(GetFacilityValidationAmountForFaciliytTypeRequest request);
+    }
+}
