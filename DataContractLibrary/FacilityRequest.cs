@@ -1,0 +1,9 @@
+namespace DataContractLibrary
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public class FacilityRequest
+    {
+    }
+}
