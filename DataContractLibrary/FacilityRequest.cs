@@ -1,3 +1,6 @@
+// The workflows' FacilityRequest and FacilityResponse types; a .g.xaml names them under this URI.
+[assembly: System.Windows.Markup.XmlnsDefinition("urn:DataContractLibrary", "DataContractLibrary")]
+
 namespace DataContractLibrary
 {
     using System.Runtime.Serialization;
@@ -5,5 +8,10 @@ namespace DataContractLibrary
     [DataContract]
     public class FacilityRequest
     {
+        [DataMember]
+        public string FacilityType { get; set; }
+
+        [DataMember]
+        public int ClientId { get; set; }
     }
 }

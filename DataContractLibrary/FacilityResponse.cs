@@ -5,5 +5,13 @@ namespace DataContractLibrary
     [DataContract]
     public class FacilityResponse
     {
+        [DataMember]
+        public decimal FacilityValidationAmount { get; set; }
+
+        [DataMember]
+        public decimal ClientSalary { get; set; }
+
+        [DataMember]
+        public string TaxVerification { get; set; }
     }
 }
