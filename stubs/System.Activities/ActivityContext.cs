@@ -62,10 +62,6 @@ namespace System.Activities
             object value = this.Find(path[0]).values[path[0]];
             for (int i = 1; i < count; i++)
             {
-                if (value == null)
-                {
-                    throw new NullReferenceException("'" + path[i - 1] + "' is null in " + string.Join(".", path) + ".");
-                }
                 PropertyInfo property = value.GetType().GetProperty(path[i]);
                 value = property != null ? property.GetValue(value) : Member(value, path[i]).GetValue(value);
             }
