@@ -53,7 +53,7 @@ namespace System.Activities
             }
             else
             {
-                Member(target, name).SetValue(target, value);
+                Field(target, name).SetValue(target, value);
             }
         }
 
@@ -63,12 +63,12 @@ namespace System.Activities
             for (int i = 1; i < count; i++)
             {
                 PropertyInfo property = value.GetType().GetProperty(path[i]);
-                value = property != null ? property.GetValue(value) : Member(value, path[i]).GetValue(value);
+                value = property != null ? property.GetValue(value) : Field(value, path[i]).GetValue(value);
             }
             return value;
         }
 
-        private static FieldInfo Member(object target, string name)
+        private static FieldInfo Field(object target, string name)
         {
             FieldInfo field = target.GetType().GetField(name);
             if (field == null)
