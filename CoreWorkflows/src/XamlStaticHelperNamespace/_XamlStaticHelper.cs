@@ -108,7 +108,7 @@ namespace XamlStaticHelperNamespace
 
             // Keep a copy of the public key token before loading, so the fallback load
             // by name can still use it.
-            byte[] originalAssmeblyNamePublicKeyToken = assemblyName.GetPublicKeyToken();
+            byte[] originalAssemblyNamePublicKeyToken = assemblyName.GetPublicKeyToken();
 
             Assembly assembly = null;
             try
@@ -121,9 +121,9 @@ namespace XamlStaticHelperNamespace
                 AssemblyName fallenBackAssemblyName = new AssemblyName(assemblyName.Name);
                 // GetPublicKeyToken returns null when the name carries no token, so the fallback
                 // name is then left unsigned.
-                if (originalAssmeblyNamePublicKeyToken != null)
+                if (originalAssemblyNamePublicKeyToken != null)
                 {
-                    fallenBackAssemblyName.SetPublicKeyToken(originalAssmeblyNamePublicKeyToken);
+                    fallenBackAssemblyName.SetPublicKeyToken(originalAssemblyNamePublicKeyToken);
                 }
                 // This load is not guarded, so a failure here propagates to the caller and no
                 // activity can be built.

@@ -65,25 +65,25 @@ namespace XamlStaticHelperNamespace
 
         private static IList<Assembly> LoadAssemblies()
         {
-            IList<Assembly> tempAssemblyList;
-            tempAssemblyList = new List<Assembly>();
-            tempAssemblyList.Add(Load("DataContractLibrary, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
-            tempAssemblyList.Add(Load("Microsoft.CSharp, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a"));
-            tempAssemblyList.Add(Load("mscorlib, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
-            tempAssemblyList.Add(Load("System.Activities, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35"));
-            tempAssemblyList.Add(Load("System.Core, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
-            tempAssemblyList.Add(Load("System.Data, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
-            tempAssemblyList.Add(Load("System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
-            tempAssemblyList.Add(Load("System.Runtime.Serialization, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
-            tempAssemblyList.Add(Load("System.ServiceModel.Activities, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35"));
-            tempAssemblyList.Add(Load("System.ServiceModel, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
-            tempAssemblyList.Add(Load("System.Xaml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
-            tempAssemblyList.Add(Load("System.Xml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
-            tempAssemblyList.Add(Load("System.Xml.Linq, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
+            IList<Assembly> assemblyList;
+            assemblyList = new List<Assembly>();
+            assemblyList.Add(Load("DataContractLibrary, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null"));
+            assemblyList.Add(Load("Microsoft.CSharp, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a"));
+            assemblyList.Add(Load("mscorlib, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
+            assemblyList.Add(Load("System.Activities, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35"));
+            assemblyList.Add(Load("System.Core, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
+            assemblyList.Add(Load("System.Data, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
+            assemblyList.Add(Load("System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
+            assemblyList.Add(Load("System.Runtime.Serialization, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
+            assemblyList.Add(Load("System.ServiceModel.Activities, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35"));
+            assemblyList.Add(Load("System.ServiceModel, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
+            assemblyList.Add(Load("System.Xaml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
+            assemblyList.Add(Load("System.Xml, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
+            assemblyList.Add(Load("System.Xml.Linq, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089"));
             // The executing assembly is added last so the markup can name this project's own
             // activities and service references.
-            tempAssemblyList.Add(System.Reflection.Assembly.GetExecutingAssembly());
-            return tempAssemblyList;
+            assemblyList.Add(System.Reflection.Assembly.GetExecutingAssembly());
+            return assemblyList;
         }
 
         /// <summary>
@@ -92,28 +92,28 @@ namespace XamlStaticHelperNamespace
         /// </summary>
         private static Assembly Load(string assemblyNameVal)
         {
-            AssemblyName tempAssemblyName;
-            byte[] tempToken;
-            Assembly tempAssembly = null;
-            tempAssemblyName = new AssemblyName(assemblyNameVal);
+            AssemblyName assemblyName;
+            byte[] publicKeyToken;
+            Assembly assembly = null;
+            assemblyName = new AssemblyName(assemblyNameVal);
             // Token is read before the try because the retry builds a fresh name that would
             // otherwise lose it.
-            tempToken = tempAssemblyName.GetPublicKeyToken();
+            publicKeyToken = assemblyName.GetPublicKeyToken();
             try
             {
-                tempAssembly = Assembly.Load(tempAssemblyName.FullName);
+                assembly = Assembly.Load(assemblyName.FullName);
             }
             catch (System.Exception)
             {
-                tempAssemblyName = new AssemblyName(tempAssemblyName.Name);
-                if ((tempToken != null))
+                assemblyName = new AssemblyName(assemblyName.Name);
+                if ((publicKeyToken != null))
                 {
-                    tempAssemblyName.SetPublicKeyToken(tempToken);
+                    assemblyName.SetPublicKeyToken(publicKeyToken);
                 }
                 // If this retry also fails, the exception propagates to the caller.
-                tempAssembly = Assembly.Load(tempAssemblyName);
+                assembly = Assembly.Load(assemblyName);
             }
-            return tempAssembly;
+            return assembly;
         }
     }
 }
