@@ -83,7 +83,7 @@ namespace CoreWorkflows {
             }
             finally {
                 if (reader != null) {
-                    ((System.IDisposable)(reader)).Dispose();
+                    reader.Dispose();
                 }
                 if (xamlReader != null) {
                     ((System.IDisposable)(xamlReader)).Dispose();

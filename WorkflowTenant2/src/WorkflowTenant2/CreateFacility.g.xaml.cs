@@ -87,7 +87,7 @@ namespace WorkflowTenant2 {
             }
             finally {
                 if ((reader != null)) {
-                    ((IDisposable)(reader)).Dispose();
+                    reader.Dispose();
                 }
                 if ((xamlReader != null)) {
                     ((IDisposable)(xamlReader)).Dispose();

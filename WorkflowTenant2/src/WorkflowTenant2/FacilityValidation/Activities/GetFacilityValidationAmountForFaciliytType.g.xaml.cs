@@ -96,7 +96,7 @@ namespace WorkflowTenant2.FacilityValidation.Activities {
             }
             finally {
                 if ((reader != null)) {
-                    ((IDisposable)(reader)).Dispose();
+                    reader.Dispose();
                 }
                 if ((xamlReader != null)) {
                     ((IDisposable)(xamlReader)).Dispose();

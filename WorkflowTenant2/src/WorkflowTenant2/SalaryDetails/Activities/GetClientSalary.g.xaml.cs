@@ -95,7 +95,7 @@ namespace WorkflowTenant2.SalaryDetails.Activities {
             }
             finally {
                 if ((reader != null)) {
-                    ((IDisposable)(reader)).Dispose();
+                    reader.Dispose();
                 }
                 if ((xamlReader != null)) {
                     ((IDisposable)(xamlReader)).Dispose();
